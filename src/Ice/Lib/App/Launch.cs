@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Ice.Lib.Framework;
-using Ice.Tablesets;
 using Erp.UI.App.ReturnAssemblyEntry;
 
 namespace Ice.Lib.App

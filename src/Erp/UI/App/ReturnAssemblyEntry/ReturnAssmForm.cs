@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Ice.Lib.Framework;
 using Ice.Lib.Searches;
-using Ice.Lib.Customization;
 using Ice.Lib.ExtendedProps;
 using Ice.Core;
 using Infragistics.Win.UltraWinGrid;
@@ -778,8 +777,11 @@ namespace Erp.UI.App.ReturnAssemblyEntry
 		/// The main entry point for the application.
 		/// </summary>
 		[STAThread]
-		static void Main() 
+		static void Main(string[] args) 
 		{
+			LaunchFormOptions opts = new LaunchFormOptions();
+			if (args.Length > 0) opts.ValueIn = args[0];
+			EpiBaseLaunch.Run(new Ice.Lib.App.Launch(), opts);
 		}
 
 		protected override void SetDisplay() 

@@ -2,33 +2,19 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using Ice;
-using Ice.Bpm;
 using Ice.Lib;
-using Ice.Lib.Customization;
-using Ice.Lib.Dashboards;
 using Ice.Lib.ExtendedProps;
 using Ice.Lib.Framework;
 using Ice.Lib.Searches;
-using Ice.UI.FormFunctions;
-using Ice.BLL;
-using Ice.Data;
-using Ice.Proxy.BO;
 using Ice.Core;
-using Ice.Adapters;
 using Erp;
 using Erp.UI;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using Erp.Proxy.BO;
-using Ice.UI;
-using Erp.UI.Services;
 using System.Windows.Forms;
 using Erp.Adapters;
 using Erp.UI.Controls;
 using Erp.UI.Controls.Combos;
-using Erp.UI.Navigator;
-using Ice.Lib.AssemblyUI;
-using Ice.Core.Symbols;
 
 
 namespace Erp.UI.App.ReturnAssemblyEntry
