@@ -85,7 +85,13 @@ namespace ReturnAssemblyEntry.Tests
 			typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
 		}
 
+		public EpiTreeView Tree { get { return Form.Controls.Find("epiTreeViewPanel1", true).Cast<EpiTreeViewPanel>().Single().EpiTreeView; } }
+		public EpiUltraGrid Grid { get { return Dock.returnAssmList1.ugdReturnAssm; } }
+		public static DataTable Store(string table) { return Erp.StandIn.Store.Data.Tables[table]; }
+
 		public void Click(Button b) { b.PerformClick(); }
+		public void Key(Control c, Keys key) { typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyEventArgs(key) }); }
+		public void ContextSearch(Control c) { c.ContextMenuStrip.Items[0].PerformClick(); }
 		public void Tool(string key) { Toolbars.PerformToolClick(key); }
 		public void LoadJob(string job) { Type(Panel.txtFromJob, job); }
 

@@ -169,7 +169,7 @@ namespace Ice.Lib.Framework
 			DataSource = view.dataView;
 			CurrentCellChanged += (s, e) =>
 			{
-				if (!showing && CurrentCell != null && CurrentCell.RowIndex != view.Row && !view.MoveTo(CurrentCell.RowIndex))
+				if (!showing && ContainsFocus && CurrentCell != null && CurrentCell.RowIndex != view.Row && !view.MoveTo(CurrentCell.RowIndex))
 					BeginInvoke(new Action(() => ShowValue(null, false)));
 			};
 		}
@@ -247,7 +247,7 @@ namespace Ice.Lib.Framework
 		{
 			Trans = trans;
 			SelectionChangeCommitted += (s, e) => trans.Edit(this, SelectedValue ?? Text);
-			Validated += (s, e) => { if (SelectedIndex < 0 && Text != "") trans.Edit(this, Text); };
+			Validated += (s, e) => { if (Text != "" && (SelectedIndex < 0 || GetItemText(SelectedItem) != Text)) trans.Edit(this, Text); };
 			DropDown += (s, e) => { if (OnDemand) RetrieveNow(); };
 		}
 

@@ -996,7 +996,7 @@ namespace Erp.UI.App.ReturnAssemblyEntry
             {     
                if (this.doneView.HasRow)
                {
-                  DataRow deleteChildNode = doneView.dataView.Table.Rows[doneView.Row];
+                  DataRow deleteChildNode = doneView.dataView[doneView.Row].Row;
                   deleteChildNode.Delete();
                }
               
