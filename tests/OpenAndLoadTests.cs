@@ -84,7 +84,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 
 		[Fact]
-		public void J4_PickingAnAssemblyReloadsTheEntry()
+		public void J4_PickingOrSearchingAnAssemblyLoadsIt()
 		{
 			using (Screen s = new Screen())
 			{
@@ -94,6 +94,12 @@ namespace ReturnAssemblyEntry.Tests
 				Assert.Equal("P-LOT", s.Row["PartNum"]);
 				Assert.Equal("1000 : 2", s.Tree.Nodes[0].Text);
 				Assert.Equal(1, s.Rows);
+				s.Type(s.Panel.nbrQty, "1");
+				s.Tool("SaveTool");
+				Screen.Answer(new[] { 3 });
+				s.Click(s.Panel.btnFromAssm);
+				Assert.Equal(new object[] { "1000", 3, DataRowState.Added }, new object[] { s.Row["FromJobNum"], s.Row["FromAssemblySeq"], s.Row.Row.RowState });
+				Assert.False(s.Control<Control>("cmbAssm").Visible);
 			}
 		}
 

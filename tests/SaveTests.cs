@@ -64,7 +64,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 
 		[Fact]
-		public void J12_DeclinedLegalNumberOrFailedPostingPostsNothing()
+		public void J12_LegalNumberPromptAndFailedPosting()
 		{
 			DataRow setup = Screen.Store("LegalNumCnfg").Rows[0];
 			using (Screen s = Entered("1000", "1"))
@@ -84,6 +84,11 @@ namespace ReturnAssemblyEntry.Tests
 				Assert.Equal(count, posted.Rows.Count);
 				Assert.Equal(shown + 1, Ice.Lib.StandInDialogs.Shown.Count);
 				Assert.Equal("A", s.Nodes[0]["RowMod"]);
+				setup["Prompt"] = true;
+				Screen.Answer(DialogResult.OK);
+				s.Tool("SaveTool");
+				setup["Prompt"] = false;
+				Assert.Equal("AR-1", posted.Rows.Cast<DataRow>().Last()["LegalNumber"]);
 			}
 		}
 

@@ -41,10 +41,12 @@ namespace ReturnAssemblyEntry.Tests
 				s.Click(s.Panel.btnCancel);
 				Assert.Equal(0, s.Rows);
 				Assert.Equal("", s.Panel.txtFromJob.Text);
+				s.Key(s.Grid, Keys.Insert);
+				Assert.Equal(1, s.Rows);
+				Assert.False(s.Control<ComboBox>("cmbAssm").Enabled);
+				Assert.False(s.Panel.chkIssComp.Enabled);
 				s.LoadJob("1001");
-				s.Click(s.Panel.btnCancel);
-				s.Tool("NewTool");
-				Assert.False(s.Panel.chkIssComp.Enabled && s.Control<ComboBox>("cmbAssm").Enabled);
+				Assert.True(s.Control<ComboBox>("cmbAssm").Enabled);
 			}
 		}
 

@@ -51,6 +51,7 @@ namespace Ice.Lib.Framework
 		internal string ParentColumn, ChildColumn;
 		internal readonly List<RowRule> Rules = new List<RowRule>();
 		internal readonly Dictionary<string, SettingStyle> ManualProps = new Dictionary<string, SettingStyle>();
+		internal DataRow ManualRow;
 		public event EpiRowChanging EpiRowChanging;
 
 		public DataView dataView
@@ -120,7 +121,14 @@ namespace Ice.Lib.Framework
 
 		public void AddRowRule(RowRule rule) { Rules.Add(rule); }
 		public void ClearManualRowProps() { ManualProps.Clear(); Trans.Refresh(); }
-		public void SetCurrentRowPropertyManually(string column, SettingStyle style) { ManualProps[Name + "." + column] = style; Trans.Refresh(); }
+
+		/// <summary>Applies style to the column's controls while the row current now stays current.</summary>
+		public void SetCurrentRowPropertyManually(string column, SettingStyle style)
+		{
+			ManualRow = HasRow ? CurrentRow.Row : null;
+			ManualProps[Name + "." + column] = style;
+			Trans.Refresh();
+		}
 	}
 
 	public class EpiTransaction : IDisposable
@@ -134,6 +142,7 @@ namespace Ice.Lib.Framework
 		readonly Stack<string> status = new Stack<string>();
 		static readonly Dictionary<Control, EpiTransaction> owners = new Dictionary<Control, EpiTransaction>();
 		object session;
+		string idle;
 		bool refreshing, again;
 
 		public EpiTransaction() { }
@@ -175,6 +184,7 @@ namespace Ice.Lib.Framework
 
 		public void PushStatusText(string text, bool wait)
 		{
+			if (status.Count == 0 && StatusPanel != null) idle = StatusPanel.Text;
 			status.Push(text);
 			ShowStatus();
 		}
@@ -193,7 +203,7 @@ namespace Ice.Lib.Framework
 
 		void ShowStatus()
 		{
-			if (StatusPanel != null) StatusPanel.Text = status.Count > 0 ? status.Peek() : "";
+			if (StatusPanel != null) StatusPanel.Text = status.Count > 0 ? status.Peek() : idle;
 		}
 
 		public class StatusDisposer : IDisposable
@@ -304,7 +314,7 @@ namespace Ice.Lib.Framework
 					foreach (RuleAction a in rule.Actions.Where(a => a.Binding == b.EpiBinding))
 						Apply(a.Style, ref hidden, ref disabled, ref locked);
 			SettingStyle manual;
-			if (v.ManualProps.TryGetValue(b.EpiBinding, out manual)) Apply(manual, ref hidden, ref disabled, ref locked);
+			if (v.HasRow && v.CurrentRow.Row == v.ManualRow && v.ManualProps.TryGetValue(b.EpiBinding, out manual)) Apply(manual, ref hidden, ref disabled, ref locked);
 			if (column != null && v.dataView.Table.Columns.Contains(column) && Equals(v.dataView.Table.Columns[column].ExtendedProperties["ReadOnly"], true)) locked = true;
 			if (ExtendedProperties.ReadOnlyStates.TryGetValue(c, out state)) locked = state;
 			if (hidden) { if (c.Visible) { c.Visible = false; b.HiddenByRule = true; } }
