@@ -28,12 +28,10 @@ namespace Ice.Lib.Framework
 
 	public class EpiNotifyArgs
 	{
-		public EpiNotifyArgs(object sender, int row, EpiTransaction.NotifyType type) { Sender = sender; Row = row; Type = type; }
-		public EpiNotifyArgs(object sender, int row, int column) : this(sender, row, EpiTransaction.NotifyType.Initialize) { }
-		public EpiNotifyArgs(object sender, int row, int column, bool flag) : this(sender, row, column) { }
-		public object Sender { get; private set; }
+		public EpiNotifyArgs(object sender, int row, EpiTransaction.NotifyType type) { Row = row; }
+		public EpiNotifyArgs(object sender, int row, int column) { Row = row; }
+		public EpiNotifyArgs(object sender, int row, int column, bool flag) { Row = row; }
 		public int Row { get; private set; }
-		public EpiTransaction.NotifyType Type { get; private set; }
 	}
 
 	public class EpiAdapter
