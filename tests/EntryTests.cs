@@ -11,10 +11,8 @@ namespace ReturnAssemblyEntry.Tests
 		[Fact]
 		public void J5_QuantityAndUnitMakeAPendingNode()
 		{
-			using (Screen s = new Screen())
+			using (Screen s = Screen.Entered("1000", "3"))
 			{
-				s.LoadJob("1000");
-				s.Type(s.Panel.nbrQty, "3");
 				s.Pick(s.Control<ComboBox>("cbouom"), "BOX");
 				Assert.Equal(3m, s.Row["TranQty"]);
 				Assert.Equal("BOX", s.Row["UM"]);

@@ -13,18 +13,10 @@ namespace ReturnAssemblyEntry.Tests
 			return Screen.Store("PartBin").Select(string.Format("PartNum = '{0}' AND WhseCode = '{1}' AND BinNum = '{2}'", part, whse, bin)).Sum(r => (decimal)r["OnhandQty"]);
 		}
 
-		static Screen Entered(string job, string qty)
-		{
-			Screen s = new Screen();
-			s.LoadJob(job);
-			s.Type(s.Panel.nbrQty, qty);
-			return s;
-		}
-
 		[Fact]
 		public void J12_SavePostsTheMovementAndKeepsItsKeysOnTheNode()
 		{
-			using (Screen s = Entered("1000", "2"))
+			using (Screen s = Screen.Entered("1000", "2"))
 			{
 				int posted = Screen.Store("PartTran").Rows.Count;
 				decimal before = OnHand("P-PLAIN", "MAIN", "A-01");
@@ -44,7 +36,7 @@ namespace ReturnAssemblyEntry.Tests
 		[Fact]
 		public void J12_OkButtonSavesAndBinRulesWarnOrStop()
 		{
-			using (Screen s = Entered("1002", "1"))
+			using (Screen s = Screen.Entered("1002", "1"))
 			{
 				int posted = Screen.Store("PartTran").Rows.Count;
 				s.Pick(s.Control<ComboBox>("cmbToWh"), "EAST");
@@ -67,7 +59,7 @@ namespace ReturnAssemblyEntry.Tests
 		public void J12_LegalNumberPromptAndFailedPosting()
 		{
 			DataRow setup = Screen.Store("LegalNumCnfg").Rows[0];
-			using (Screen s = Entered("1000", "1"))
+			using (Screen s = Screen.Entered("1000", "1"))
 			{
 				int count = Screen.Store("PartTran").Rows.Count;
 				setup["Prompt"] = true;
@@ -95,7 +87,7 @@ namespace ReturnAssemblyEntry.Tests
 		[Fact]
 		public void J13_PrintVoucherReportsThePostedMovementOnly()
 		{
-			using (Screen s = Entered("1000", "4"))
+			using (Screen s = Screen.Entered("1000", "4"))
 			{
 				Screen.Answer(DialogResult.OK);
 				s.Tool("PrintVoucher");
@@ -113,7 +105,7 @@ namespace ReturnAssemblyEntry.Tests
 		[Fact]
 		public void J14_LogListsThePostedMovements()
 		{
-			using (Screen s = Entered("1002", "3"))
+			using (Screen s = Screen.Entered("1002", "3"))
 			{
 				s.Tool("SaveTool");
 				string tranNum = Screen.Store("PartTran").Rows.Cast<DataRow>().Last()["TranNum"].ToString();
@@ -127,7 +119,7 @@ namespace ReturnAssemblyEntry.Tests
 		[Fact]
 		public void J19_ClosingSavesFirstAndStaysOpenWhenTheSaveFails()
 		{
-			Screen s = Entered("1002", "1");
+			Screen s = Screen.Entered("1002", "1");
 			int posted = Screen.Store("PartTran").Rows.Count;
 			s.Pick(s.Control<ComboBox>("cmbToWh"), "EAST");
 			Screen.Answer(DialogResult.OK);

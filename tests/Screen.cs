@@ -95,6 +95,15 @@ namespace ReturnAssemblyEntry.Tests
 		public void Tool(string key) { Toolbars.PerformToolClick(key); }
 		public void LoadJob(string job) { Type(Panel.txtFromJob, job); }
 
+		/// <summary>A screen with the job loaded and a quantity typed.</summary>
+		public static Screen Entered(string job, string qty)
+		{
+			Screen s = new Screen();
+			s.LoadJob(job);
+			s.Type(s.Panel.nbrQty, qty);
+			return s;
+		}
+
 		public void Dispose()
 		{
 			watchdog.Stop();

@@ -11,10 +11,8 @@ namespace ReturnAssemblyEntry.Tests
 		[Fact]
 		public void J15_UndoAndEscapeRollBackPendingChangesAndNodes()
 		{
-			using (Screen s = new Screen())
+			using (Screen s = Screen.Entered("1000", "5"))
 			{
-				s.LoadJob("1000");
-				s.Type(s.Panel.nbrQty, "5");
 				Assert.Single(s.Tree.Nodes[0].Nodes);
 				s.Tool("UndoTool");
 				Assert.Equal(0, s.Rows);

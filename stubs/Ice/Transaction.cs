@@ -58,8 +58,8 @@ namespace Ice.Lib.Framework
 			set
 			{
 				view = value;
-				view.ListChanged += (s, e) => { Clamp(); if (Trans != null) Trans.Refresh(); };
-				Clamp();
+				view.ListChanged += (s, e) => { SetRow(row); if (Trans != null) Trans.Refresh(); };
+				SetRow(row);
 			}
 		}
 
@@ -67,11 +67,6 @@ namespace Ice.Lib.Framework
 		public int Column { get { return 0; } }
 		public bool HasRow { get { return view != null && row >= 0 && row < view.Count; } }
 		public DataRowView CurrentRow { get { return HasRow ? view[row] : null; } }
-
-		void Clamp()
-		{
-			SetRow(row);
-		}
 
 		void SetRow(int value)
 		{
@@ -114,7 +109,7 @@ namespace Ice.Lib.Framework
 			Parent = parent;
 			ParentColumn = parentColumn;
 			ChildColumn = childColumn;
-			parent.Clamp();
+			parent.SetRow(parent.row);
 		}
 
 		public void AddRowRule(RowRule rule) { Rules.Add(rule); }
