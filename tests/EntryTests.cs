@@ -52,7 +52,9 @@ namespace ReturnAssemblyEntry.Tests
 		{
 			using (Screen s = new Screen())
 			{
+				s.Dock.EpiSelectedSheet = "list";
 				s.LoadJob("1000");
+				s.Dock.EpiSelectedSheet = "detail";
 				Control lot = s.Control<Control>("txtLot");
 				Assert.False(lot.Visible);
 				Screen.Answer(DialogResult.OK);

@@ -64,7 +64,16 @@ namespace ReturnAssemblyEntry.Tests
 				s.Tool("DeleteTool");
 				Assert.Equal(new[] { "1000 : 1" }, s.Tree.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
 				Assert.Equal(1, s.Tree.Nodes[0].Nodes.Count);
+				s.Tool("DeleteTool");
+				Assert.Empty(s.Tree.Nodes);
 				s.LoadJob("1001");
+				Assert.Equal("1001 : 1", s.Tree.Nodes[0].Text);
+				Assert.True(s.Tree.Nodes[0].IsVisible);
+				s.Type(s.Panel.nbrQty, "1");
+				s.Tree.SelectedNode = s.Tree.Nodes[0];
+				Assert.Same(s.Trans.IRView, s.Trans.LastView);
+				s.Tree.SelectedNode = s.Tree.Nodes[0].Nodes[0];
+				Assert.Same(s.Trans.DoneView, s.Trans.LastView);
 			}
 		}
 

@@ -248,7 +248,21 @@ namespace Ice.Lib.Framework
 			Trans = trans;
 			SelectionChangeCommitted += (s, e) => trans.Edit(this, SelectedValue ?? Text);
 			Validated += (s, e) => { if (Text != "" && (SelectedIndex < 0 || GetItemText(SelectedItem) != Text)) trans.Edit(this, Text); };
-			DropDown += (s, e) => { if (OnDemand) RetrieveNow(); };
+			DropDown += (s, e) => RetrieveOnDemand();
+		}
+
+		/// <summary>An on-demand list is fetched before it drops down (Mono sizes it at opening).</summary>
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			if (!DroppedDown) RetrieveOnDemand();
+			base.OnMouseDown(e);
+		}
+
+		void RetrieveOnDemand()
+		{
+			if (!OnDemand) return;
+			RetrieveNow();
+			ShowValue(Trans.Value(this), false);
 		}
 
 		Dictionary<string, string> Parameters()
@@ -406,6 +420,7 @@ namespace Ice.Lib.Framework
 					if (child.dataView[i].Row == row) child.Row = i;
 				trans.LastView = child;
 			}
+			else trans.LastView = parent;
 			Build();
 		}
 
@@ -425,7 +440,7 @@ namespace Ice.Lib.Framework
 				EpiTreeNode node = new EpiTreeNode { Text = r[Column(0)].ToString(), Tag = i };
 				Nodes.Add(node);
 				foreach (DataRow c in child.dataView.Table.Rows.Cast<DataRow>().Where(c => c.RowState != DataRowState.Deleted
-					&& c[child.ChildColumn].ToString() == r[child.ParentColumn].ToString()))
+					&& c.RowState != DataRowState.Detached && c[child.ChildColumn].ToString() == r[child.ParentColumn].ToString()))
 				{
 					EpiTreeNode cn = new EpiTreeNode { Text = c[Column(1)].ToString(), Tag = c };
 					if (c.Table.Columns.Contains("RowMod") && c["RowMod"].ToString() == "A") cn.NodeFont = new Font(Font, FontStyle.Italic);

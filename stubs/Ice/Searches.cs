@@ -10,7 +10,7 @@ using System.Windows.Forms;
 namespace Ice.Lib.Searches
 {
 	public enum SearchMode { ShowDialog, Filtered, AutoSearch }
-	public enum DataSetMode { RowsDataSet, ChildDataSet, ListDataSet }
+	public enum DataSetMode { RowsDataSet, ChildDataSet }
 	public enum SelectMode { SingleSelect, MultiSelect }
 
 	public class SearchOptions

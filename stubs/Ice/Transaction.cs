@@ -18,11 +18,7 @@ namespace Ice.Lib.Framework
 		public UIException(string message) : base(message) { }
 	}
 
-	public class EpiRowChangingArgs
-	{
-		public EpiRowChangingArgs(int proposedRow) { ProposedRow = proposedRow; }
-		public int ProposedRow { get; private set; }
-	}
+	public class EpiRowChangingArgs { }
 
 	public delegate void EpiRowChanging(EpiRowChangingArgs args);
 
@@ -90,7 +86,7 @@ namespace Ice.Lib.Framework
 			if (newRow == row) return true;
 			try
 			{
-				if (EpiRowChanging != null) EpiRowChanging(new EpiRowChangingArgs(newRow));
+				if (EpiRowChanging != null) EpiRowChanging(new EpiRowChangingArgs());
 			}
 			catch (Exception ex)
 			{
@@ -227,6 +223,7 @@ namespace Ice.Lib.Framework
 			if (contextHandlers.TryGetValue(b.EpiBinding, out handlers))
 			{
 				if (root.ContextMenuStrip == null) root.ContextMenuStrip = new ContextMenuStrip();
+				root.ContextMenu = null;
 				foreach (KeyValuePair<string, ContextClicked> h in handlers)
 					root.ContextMenuStrip.Items.Add(h.Key, null, (s, e) => Edit(root, h.Value(root, Value(root))));
 			}
@@ -310,8 +307,7 @@ namespace Ice.Lib.Framework
 			if (v.HasRow && v.CurrentRow.Row == v.ManualRow && v.ManualProps.TryGetValue(b.EpiBinding, out manual)) Apply(manual, ref hidden, ref disabled, ref locked);
 			if (column != null && v.dataView.Table.Columns.Contains(column) && Equals(v.dataView.Table.Columns[column].ExtendedProperties["ReadOnly"], true)) locked = true;
 			if (ExtendedProperties.ReadOnlyStates.TryGetValue(c, out state)) locked = state;
-			if (hidden) { if (c.Visible) { c.Visible = false; b.HiddenByRule = true; } }
-			else if (b.HiddenByRule) { c.Visible = true; b.HiddenByRule = false; }
+			if (b.HiddenByRule != hidden) b.HiddenByRule = hidden;
 			c.Enabled = (v.HasRow || b.EpiKeyField) && !disabled;
 			b.ShowValue(Value(c), locked);
 		}

@@ -11,9 +11,9 @@ using Infragistics.Win.UltraWinTabs;
 
 namespace Infragistics.Win.UltraWinDock
 {
-	public enum DockedLocation { Floating, DockedLeft, DockedRight, DockedTop, DockedBottom }
-	public enum ChildPaneStyle { HorizontalSplit, VerticalSplit, TabGroup, SlidingGroup }
-	public enum Location { Top, Bottom, Left, Right }
+	public enum DockedLocation { DockedLeft, DockedTop, DockedBottom }
+	public enum ChildPaneStyle { HorizontalSplit, TabGroup }
+	public enum Location { Top, Bottom }
 
 	public class GroupSettings
 	{
@@ -42,14 +42,9 @@ namespace Infragistics.Win.UltraWinDock
 
 	public class DockAreaPane : DockablePaneBase
 	{
-		public DockAreaPane(DockedLocation location, Guid id)
-		{
-			DockedLocation = location;
-			Id = id;
-		}
+		public DockAreaPane(DockedLocation location, Guid id) { DockedLocation = location; }
 
 		public DockedLocation DockedLocation { get; }
-		public Guid Id { get; }
 		public ChildPaneStyle ChildPaneStyle { get; set; }
 		public List<DockablePaneBase> Panes { get; } = new List<DockablePaneBase>();
 		public Size UnfilledSize { get; set; }
@@ -84,7 +79,6 @@ namespace Infragistics.Win.UltraWinDock
 		readonly List<TabControl> tabs = new List<TabControl>();
 		readonly List<DockableControlPane> panes = new List<DockableControlPane>();
 
-		public UltraDockManager() { }
 		public UltraDockManager(IContainer container)
 		{
 			if (container != null)
@@ -99,21 +93,6 @@ namespace Infragistics.Win.UltraWinDock
 
 		/// <summary>Raised with the pane key when another tab of a tab group is selected.</summary>
 		public event Action<string> PaneActivated;
-
-		/// <summary>Key of the selected tab of the first tab group, else of the pane holding the focus.</summary>
-		public string ActivePaneKey
-		{
-			get
-			{
-				if (tabs.Count > 0)
-				{
-					TabPage page = tabs[0].SelectedTab ?? (tabs[0].TabPages.Count > 0 ? tabs[0].TabPages[0] : null);
-					return page == null ? null : page.Name;
-				}
-				DockableControlPane pane = panes.Find(p => p.Control.ContainsFocus);
-				return pane == null ? null : pane.Key;
-			}
-		}
 
 		/// <summary>Selects the tab of that pane (or focuses the pane's control when it has no tab).</summary>
 		public void ActivatePane(string key)

@@ -26,19 +26,6 @@ namespace Infragistics.Win.UltraWinGrid
 			this.key = key;
 		}
 
-		/// <summary>The row's value for this column (also for columns not shown).</summary>
-		public object Value
-		{
-			get
-			{
-				DataRowView view = row.ListObject as DataRowView;
-				if (view != null && view.Row.Table.Columns.Contains(key))
-					return view[key];
-				DataGridViewColumn column = row.Grid.FindColumn(key);
-				return column == null ? null : row.Grid[column.Index, row.Index].Value;
-			}
-		}
-
 		/// <summary>Makes this cell the grid's current cell (nothing when the column is not shown).</summary>
 		public void Activate()
 		{
@@ -69,7 +56,6 @@ namespace Infragistics.Win.UltraWinGrid
 		internal UltraGrid Grid { get; }
 		public int Index { get; }
 		public UltraGridCellsCollection Cells { get; }
-		public object ListObject { get { return Grid.Rows[Index].DataBoundItem; } }
 	}
 
 	public class UltraGrid : DataGridView, ISupportInitialize
@@ -169,8 +155,6 @@ namespace Infragistics.Win.UltraWinGrid
 						column.SortMode = DataGridViewColumnSortMode.NotSortable;
 						column.HeaderText = !string.IsNullOrEmpty(gridColumn.Header.Caption) ? gridColumn.Header.Caption
 							: table != null && table.Columns.Contains(gridColumn.Key) ? table.Columns[gridColumn.Key].Caption : gridColumn.Key;
-						if (gridColumn.Width > 0)
-							column.Width = gridColumn.Width;
 						Columns.Add(column);
 					}
 					ColumnHeadersVisible = band.ColHeadersVisible;

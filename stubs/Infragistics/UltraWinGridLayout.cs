@@ -6,9 +6,9 @@ using System.Collections.Generic;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-	public enum HeaderClickAction { Default, Select, SortSingle, SortMulti }
-	public enum ViewStyle { SingleBand, MultiBand }
-	public enum ViewStyleBand { Vertical, Horizontal, OutlookGroupBy }
+	public enum HeaderClickAction { SortSingle }
+	public enum ViewStyle { SingleBand }
+	public enum ViewStyleBand { OutlookGroupBy }
 	public enum UltraGridAction { EnterEditMode, ExitEditMode }
 	public enum UltraComboStyle { DropDown, DropDownList }
 
@@ -41,7 +41,6 @@ namespace Infragistics.Win.UltraWinGrid
 		public string Key { get; }
 		public UltraGridColumnHeader Header { get; } = new UltraGridColumnHeader();
 		public AutoCompleteMode AutoCompleteMode { get; set; }
-		public int Width { get; set; }
 		public UltraGridBand Band { get; internal set; }
 		public bool Hidden { get { return hidden; } set { hidden = value; Changed(true); } }
 		/// <summary>Gives the cells their display text when it implements IValueList.</summary>
@@ -62,7 +61,6 @@ namespace Infragistics.Win.UltraWinGrid
 		internal UltraGridColumnsCollection(UltraGridBand band) { this.band = band; }
 
 		public int Count { get { return list.Count; } }
-		public UltraGridColumn this[int index] { get { return list[index]; } }
 		public UltraGridColumn this[string key]
 		{
 			get
@@ -73,8 +71,6 @@ namespace Infragistics.Win.UltraWinGrid
 				return column;
 			}
 		}
-
-		public bool Exists(string key) { return list.Exists(c => c.Key == key); }
 
 		public void AddRange(object[] columns)
 		{
@@ -109,15 +105,12 @@ namespace Infragistics.Win.UltraWinGrid
 		public UltraGridLayout Layout { get; internal set; }
 	}
 
-	public class UltraGridBandsCollection : IEnumerable<UltraGridBand>
+	public class UltraGridBandsCollection
 	{
 		internal readonly List<UltraGridBand> list = new List<UltraGridBand>();
 
 		public int Count { get { return list.Count; } }
 		public UltraGridBand this[int index] { get { return list[index]; } }
-		public UltraGridBand this[string key] { get { return list.Find(b => b.Key == key); } }
-		public IEnumerator<UltraGridBand> GetEnumerator() { return list.GetEnumerator(); }
-		IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
 	}
 
 	/// <summary>What the designer code adds bands through.</summary>

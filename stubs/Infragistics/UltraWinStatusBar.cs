@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinStatusBar
 {
-	public enum PanelSizingMode { Fixed, Automatic, Spring, Adjustable }
+	public enum PanelSizingMode { Fixed, Automatic, Spring }
 	public enum PanelStyle { Text, Date, Time }
 
 	public class UltraStatusPanel
@@ -15,7 +15,6 @@ namespace Infragistics.Win.UltraWinStatusBar
 		PanelSizingMode sizing = PanelSizingMode.Fixed;
 		PanelStyle style;
 		string text;
-		int width = 100;
 
 		public UltraStatusPanel() { Apply(); }
 
@@ -23,8 +22,6 @@ namespace Infragistics.Win.UltraWinStatusBar
 		public string Text { get { return text; } set { text = value; Apply(); } }
 		public PanelSizingMode SizingMode { get { return sizing; } set { sizing = value; Apply(); } }
 		public PanelStyle Style { get { return style; } set { style = value; Apply(); } }
-		public int Width { get { return width; } set { width = value; Apply(); } }
-		public bool Visible { get { return label.Available; } set { label.Available = value; } }
 
 		internal ToolStripStatusLabel Label { get { return label; } }
 
@@ -36,8 +33,6 @@ namespace Infragistics.Win.UltraWinStatusBar
 			label.Spring = sizing == PanelSizingMode.Spring;
 			label.TextAlign = label.Spring ? System.Drawing.ContentAlignment.MiddleLeft : System.Drawing.ContentAlignment.MiddleCenter;
 			label.AutoSize = sizing != PanelSizingMode.Fixed;
-			if (!label.AutoSize)
-				label.Width = width;
 		}
 	}
 

@@ -12,9 +12,9 @@ using System.Windows.Forms;
 namespace Infragistics.Win.UltraWinToolbars
 {
 	public enum DockedPosition { Top, Bottom, Left, Right }
-	public enum DropDownArrowStyle { None, Standard, Segmented }
-	public enum ToolDisplayStyle { Default, ImageOnlyOnToolbars, TextOnlyAlways, ImageAndText }
-	public enum StateButtonMenuDisplayStyle { DisplayCheckmark, DisplayToolImage }
+	public enum DropDownArrowStyle { Standard, Segmented }
+	public enum ToolDisplayStyle { ImageOnlyOnToolbars }
+	public enum StateButtonMenuDisplayStyle { DisplayCheckmark }
 
 	public delegate void ToolClickEventHandler(object sender, ToolClickEventArgs e);
 
@@ -103,7 +103,6 @@ namespace Infragistics.Win.UltraWinToolbars
 		protected readonly List<ToolBase> list = new List<ToolBase>();
 
 		public int Count { get { return list.Count; } }
-		public ToolBase this[int index] { get { return list[index]; } }
 		public ToolBase this[string key]
 		{
 			get
@@ -156,10 +155,7 @@ namespace Infragistics.Win.UltraWinToolbars
 		public Size FloatingSize { get; set; }
 	}
 
-	public class UltraToolbarsCollection : List<UltraToolbar>
-	{
-		public UltraToolbar this[string key] { get { return Find(t => t.Key == key); } }
-	}
+	public class UltraToolbarsCollection : List<UltraToolbar> { }
 
 	/// <summary>Edge of the form holding toolbars; the top one receives the built menu and toolbars.</summary>
 	public class UltraToolbarsDockArea : Control
@@ -353,9 +349,11 @@ namespace Infragistics.Win.UltraWinToolbars
 					{
 						Size size = strip.GetPreferredSize(Size.Empty);
 						int width = strip is MenuStrip ? Math.Max(top.ClientSize.Width - x, size.Width) : size.Width;
-						strip.SetBounds(x, y, width, size.Height);
+						int own = strip.Padding.Vertical + strip.Items.Cast<ToolStripItem>()
+							.Select(i => i.GetPreferredSize(Size.Empty).Height + i.Margin.Vertical).DefaultIfEmpty(0).Max();
+						strip.SetBounds(x, y, width, own);
 						x += width;
-						height = Math.Max(height, size.Height);
+						height = Math.Max(height, own);
 					}
 					y += height;
 				}

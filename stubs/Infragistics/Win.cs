@@ -11,24 +11,24 @@ namespace Infragistics.Win
 		public Color ForeColorDisabled { get; set; }
 	}
 
-	public enum DefaultableBoolean { Default, True, False }
+	public enum DefaultableBoolean { True, False }
 
-	public enum AutoCompleteMode { Default, None, Append, Suggest, SuggestAppend }
+	public enum AutoCompleteMode { None, Append }
 
-	public enum UIElementBorderStyle { Default, None, Solid, Etched, Rounded1 }
+	public enum UIElementBorderStyle { None, Etched, Rounded1 }
 }
 
 namespace Infragistics.Win.UltraWinEditors
 {
-	public enum NumericType { Integer, Double, Decimal }
+	public enum NumericType { Double }
 }
 
 namespace Infragistics.Win.UltraWinMaskedEdit
 {
-	public enum AutoFillDate { None, Month, MonthAndYear }
+	public enum AutoFillDate { MonthAndYear }
 }
 
 namespace Infragistics.Win.UltraWinTabs
 {
-	public enum TabStyle { Default, Office2007Ribbon }
+	public enum TabStyle { Office2007Ribbon }
 }
