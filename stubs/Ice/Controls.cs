@@ -247,7 +247,7 @@ namespace Ice.Lib.Framework
 		{
 			Trans = trans;
 			SelectionChangeCommitted += (s, e) => trans.Edit(this, SelectedValue ?? Text);
-			Validated += (s, e) => { if (Text != "" && (SelectedIndex < 0 || GetItemText(SelectedItem) != Text)) trans.Edit(this, Text); };
+			Validated += (s, e) => { int i = FindStringExact(Text); if (Text != "" && (SelectedIndex < 0 || GetItemText(SelectedItem) != Text)) trans.Edit(this, i < 0 ? Text : FilterItemOnProperty(Items[i], ValueMember)); };
 			DropDown += (s, e) => RetrieveOnDemand();
 		}
 
