@@ -44,6 +44,7 @@ namespace ReturnAssemblyEntry.Tests
 				Screen.Answer(DialogResult.OK);
 				s.Click(s.Panel.btnOK);
 				Assert.Equal(posted, Screen.Store("PartTran").Rows.Count);
+				Assert.True(Screen.Showed("credit check"));
 				s.Pick(s.Control<ComboBox>("cmbToWh"), "MAIN");
 				s.Type(s.Control<Control>("txtToBinNum"), "A-02");
 				Screen.Answer(DialogResult.No);

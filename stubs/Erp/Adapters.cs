@@ -22,23 +22,26 @@ namespace Erp.Adapters
 {
 	public class StandInAdapter
 	{
+		bool connected;
+
 		public StandInAdapter(object oTrans)
 		{
 		}
 
 		public bool BOConnect()
 		{
-			return Store.Data != null;
+			return connected = Store.Data != null;
 		}
 
-		/// <summary>A search's chosen rows replace the list.</summary>
-		protected static DialogResult Search(SearchOptions opts, string storeTable, DataTable list)
+		/// <summary>A search's chosen rows replace the list; an adapter that was never connected cannot reach the server.</summary>
+		protected DialogResult Search(SearchOptions opts, string storeTable, DataTable list)
 		{
 			return Search(opts, Store.Data.Tables[storeTable], list);
 		}
 
-		protected static DialogResult Search(SearchOptions opts, DataTable source, DataTable list)
+		protected DialogResult Search(SearchOptions opts, DataTable source, DataTable list)
 		{
+			if (!connected) throw new InvalidOperationException(GetType().Name + " is not connected to the server.");
 			list.Clear();
 			return opts.Run(source, list);
 		}
@@ -281,12 +284,12 @@ namespace Erp.Adapters
 			string name = "Bin " + bin["BinNum"] + " in warehouse " + bin["WareHouseCode"];
 			if (bin["StorageAction"].ToString() != "")
 			{
-				storageMessage = name + " is marked for a storage check.";
+				storageError = name + " is marked for a storage check.";
 				storageAction = bin["StorageAction"].ToString();
 			}
 			if (bin["CreditAction"].ToString() != "")
 			{
-				storageError = name + " is marked for a credit check.";
+				creditError = name + " is marked for a credit check.";
 				creditAction = bin["CreditAction"].ToString();
 			}
 		}

@@ -140,6 +140,7 @@ namespace Erp.UI.App.ReturnAssemblyEntry
             ssAdapter.BOConnect();
             dimAdapter.BOConnect();
             jAsmAdapter.BOConnect();
+            partBinSearchAdapter.BOConnect();
          }
          catch (Exception ex)
          {
@@ -479,9 +480,7 @@ namespace Erp.UI.App.ReturnAssemblyEntry
       {
         irAdapter.IssueReturnData.RejectChanges();
 
-         // Deleting a row from the view shrinks the count, so i skips the row that moves into the
-         // deleted slot; two pending nodes next to each other leave one behind.
-         for (int i = 0; i < doneView.dataView.Count; i++)
+         for (int i = doneView.dataView.Count - 1; i >= 0; i--)
          {
             if (doneView.dataView[i]["RowMod"].ToString() == "A")
             {
@@ -1532,6 +1531,7 @@ namespace Erp.UI.App.ReturnAssemblyEntry
       {
          this.PushStatusText("", true);
          Ice.Lib.Framework.ProcessCaller.LaunchPartDesc(this, part, desc, column, irView, true, ref desc);
+         this.PopStatus();
       }
 
       //    method to test master bin against source and destination bins
@@ -1548,11 +1548,35 @@ namespace Erp.UI.App.ReturnAssemblyEntry
 
          this.irAdapter.MasterInventoryBinTests(ref CreditMessage, ref CreditError, ref CreditAction, ref StorageError, ref StorageAction, ref StorageMessage);
 
-         if (StorageError != "")
+         if (CreditError != "")
          {
-            // The storage error is handled by the credit action code, not by the storage action
-            // code.
             switch (CreditAction.ToUpper())
+            {
+               case "STOP":
+                  Ice.Lib.EpiMessageBox.Show(CreditError, "Error", MessageBoxButtons.OK);
+                  retval = false;
+                  break;
+
+               case "NONE":
+                  retval = true;
+                  break;
+
+               case "WARN":
+                  if (Ice.Lib.EpiMessageBox.Show(CreditError, "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+                  {
+                     retval = true;
+                  }
+                  else
+                  {
+                     retval = false;
+                  }
+                  break;
+            }
+         }
+
+         if (retval && StorageError != "")
+         {
+            switch (StorageAction.ToUpper())
             {
                case "STOP":
                   Ice.Lib.EpiMessageBox.Show(StorageError, "Error", MessageBoxButtons.OK);
@@ -1576,7 +1600,7 @@ namespace Erp.UI.App.ReturnAssemblyEntry
             }
          }
 
-         if (StorageMessage != "")
+         if (retval && StorageMessage != "")
          {
             switch (StorageAction.ToUpper())
             {
