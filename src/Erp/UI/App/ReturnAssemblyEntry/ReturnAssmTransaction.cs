@@ -25,7 +25,7 @@ namespace Erp.UI.App.ReturnAssemblyEntry
       public bool upDateFlag = false;
       public bool changedAssm = false;
       public string TranDocTypeList;
-      bool irViewHR() {
+      bool irViewHasRow() {
          return (irView.dataView.Count > 0 && irView.Row > -1 ? true : false);
       }
       void BeginEdit() { codeChangeData = true; }
@@ -303,9 +303,9 @@ namespace Erp.UI.App.ReturnAssemblyEntry
       {
          try
          {
-            string siteID = @"ASM-STK";
+            string tranType = @"ASM-STK";
             Guid whsePlantRowid = System.Guid.Empty;
-            irAdapter.GetNewIssueReturn(siteID, whsePlantRowid, "ReturnAssembly");
+            irAdapter.GetNewIssueReturn(tranType, whsePlantRowid, "ReturnAssembly");
          }
          catch (Exception ex)
          {
@@ -336,9 +336,9 @@ namespace Erp.UI.App.ReturnAssemblyEntry
 
          try
          {
-            string siteID = @"ASM-STK";
+            string tranType = @"ASM-STK";
             Guid whsePlantRowid = System.Guid.Empty;
-            irAdapter.GetNewIssueReturn(siteID, whsePlantRowid, "ReturnAssembly");
+            irAdapter.GetNewIssueReturn(tranType, whsePlantRowid, "ReturnAssembly");
          }
          catch (Exception ex)
          {
@@ -365,12 +365,12 @@ namespace Erp.UI.App.ReturnAssemblyEntry
             return false;
          }
          if (!ConfirmAddNew(false)) return false;
-         string siteID = @"ASM-STK";
+         string tranType = @"ASM-STK";
          Guid whsePlantRowid = System.Guid.Empty;
          this.PushStatusText(Ice.Lib.Framework.EpiString.GetString("getNew"), true);
          try
          {
-            irAdapter.GetNewIssueReturnFromJob(job, assm, siteID, whsePlantRowid);
+            irAdapter.GetNewIssueReturnFromJob(job, assm, tranType, whsePlantRowid);
             IRView.Notify(new Ice.Lib.Framework.EpiNotifyArgs(this, this.irView.dataView.Count - 1, Ice.Lib.Framework.EpiTransaction.NotifyType.AddRow));
             SetManualExtendedProperties();
          }
@@ -710,7 +710,7 @@ namespace Erp.UI.App.ReturnAssemblyEntry
       public bool InvokeLotSearch(out string lot)
       {
          lot = "";
-         if (!irViewHR())
+         if (!irViewHasRow())
          {
             Messages("Lot");
             return true;
@@ -765,7 +765,7 @@ namespace Erp.UI.App.ReturnAssemblyEntry
 
       private object frBinContextSearch(object Sender, object CurrentValue)
       {
-         if (!irViewHR())
+         if (!irViewHasRow())
          {
             Messages("Bin");
             return "";
@@ -805,7 +805,7 @@ namespace Erp.UI.App.ReturnAssemblyEntry
 
       private object toBinContextSearch(object Sender, object CurrentValue)
       {
-         if (!irViewHR())
+         if (!irViewHasRow())
          {
             Messages("Bin");
             return "";
@@ -851,7 +851,7 @@ namespace Erp.UI.App.ReturnAssemblyEntry
 
       public void ShutOffFromMaterialQueue()
       {
-         if (!irViewHR()) return;
+         if (!irViewHasRow()) return;
          irView.ClearManualRowProps();
          this.IRView.SetCurrentRowPropertyManually("FromAssemblySeq", Ice.Lib.ExtendedProps.SettingStyle.Invisible);
          this.IRView.SetCurrentRowPropertyManually("FromAssmBtn", Ice.Lib.ExtendedProps.SettingStyle.Invisible);
@@ -867,7 +867,7 @@ namespace Erp.UI.App.ReturnAssemblyEntry
       /// </summary>
       public bool Update()
       {
-         bool snMandated = false;
+         bool requiresUserInput = false;
 
          if (!irAdapter.IssueReturnData.HasChanges()) 
          {
@@ -886,15 +886,15 @@ namespace Erp.UI.App.ReturnAssemblyEntry
 
          // Read before posting so the legal number prompt can use the source warehouse.
          string whse = irView.dataView[irView.Row]["FromWarehouseCode"].ToString(); 
-         Boolean bGenerateShipments = true; 
-         if( irAdapter.PrePerformMaterialMovement(ref snMandated) == true )
+         Boolean postMovement = true; 
+         if( irAdapter.PrePerformMaterialMovement(ref requiresUserInput) == true )
          {
-             if (snMandated == true)
+             if (requiresUserInput == true)
              {
                  System.Windows.Forms.DialogResult result = (System.Windows.Forms.DialogResult)Erp.UI.App.LegalNumberPromptEntry.LegalNumberPromptArgs.Start(this, irAdapter.IssueReturnData.LegalNumGenOpts, true, whse);
                  if (result != System.Windows.Forms.DialogResult.OK)
                  {
-                     bGenerateShipments = false;
+                     postMovement = false;
                  }
              }
          }
@@ -902,7 +902,7 @@ namespace Erp.UI.App.ReturnAssemblyEntry
          {
              return false;
          }
-         if (bGenerateShipments == false)
+         if (postMovement == false)
          {
              return false;
          }
@@ -1049,7 +1049,7 @@ namespace Erp.UI.App.ReturnAssemblyEntry
          selectView.dataView.Table.Clear();
          this.jobNumber = job;
 
-         if (!irViewHR())
+         if (!irViewHasRow())
          {
             status = false;
             return status;
@@ -1096,11 +1096,11 @@ namespace Erp.UI.App.ReturnAssemblyEntry
          
          try
          {
-            string siteID = @"ASM-STK";
+            string tranType = @"ASM-STK";
             Guid whsePlantRowid = System.Guid.Empty;
             string seqNum = "";
             string func = "ReturnAssembly";
-            irAdapter.GetNewJobAsmblMultiple(siteID, whsePlantRowid, func, ref seqNum);
+            irAdapter.GetNewJobAsmblMultiple(tranType, whsePlantRowid, func, ref seqNum);
             // A non-empty seqNum is shown to the user as a message.
             if (seqNum != "")
             {
@@ -1122,7 +1122,7 @@ namespace Erp.UI.App.ReturnAssemblyEntry
 
       public void SetManualExtendedProperties()
       {
-          if (!irViewHR()) return;
+          if (!irViewHasRow()) return;
           irView.ClearManualRowProps();
           this.IRView.SetCurrentRowPropertyManually("FromAssemblySeq", Ice.Lib.ExtendedProps.SettingStyle.Invisible);
           this.IRView.SetCurrentRowPropertyManually("FromAssmBtn", Ice.Lib.ExtendedProps.SettingStyle.Invisible);
@@ -1157,7 +1157,7 @@ namespace Erp.UI.App.ReturnAssemblyEntry
 		               // Builds the tree key as "job : assembly", e.g. job 1000 and assembly 2
 		               // give "1000 : 2"; FindInTree compares it case-insensitively with
 		               // TreeDisplay.
-		               string test = fromJobNumber + " : " + fromAssm;
+		               string treeKey = fromJobNumber + " : " + fromAssm;
                      using (this.PushRetrieving())
                      {
                          if (!irAdapter.IsValidAssembly(fromJobNumber, Convert.ToInt32(e.ProposedValue)))
@@ -1165,7 +1165,7 @@ namespace Erp.UI.App.ReturnAssemblyEntry
                              throw new Ice.Lib.Framework.UIException();
                          }
                      }
-		               int foundTree = this.FindInTree(test);				
+		               int foundTree = this.FindInTree(treeKey);				
 		               // Assembly not loaded yet: the whole data set is cleared and reloaded for
 		               // this job and assembly. changedAssm marks the reload so the next pass
 		               // through this case skips the duplicate message.
@@ -1286,7 +1286,7 @@ namespace Erp.UI.App.ReturnAssemblyEntry
       /// </summary>
       private void IssueReturn_ColumnChanged(object sender, System.Data.DataColumnChangeEventArgs e)
       {
-          int scnt = irAdapter.IssueReturnData.SelectedSerialNumbers.Count;
+          int serialCount = irAdapter.IssueReturnData.SelectedSerialNumbers.Count;
           e.Row.EndEdit();
          switch(e.Column.ColumnName)
          {        
@@ -1377,7 +1377,7 @@ namespace Erp.UI.App.ReturnAssemblyEntry
          }
          // Fewer selected serials than before means a change above removed some; the user is told
          // only when serials are enabled for the row.
-         if (irAdapter.IssueReturnData.SelectedSerialNumbers.Count < scnt)
+         if (irAdapter.IssueReturnData.SelectedSerialNumbers.Count < serialCount)
          {
            if (System.Convert.ToBoolean(irView.dataView[irView.Row]["EnableSN"]))
             {
@@ -1722,7 +1722,7 @@ namespace Erp.UI.App.ReturnAssemblyEntry
 
     public void setRowMod()
     {
-        if (!irViewHR()) return;
+        if (!irViewHasRow()) return;
         DataRowView drv = irView.dataView[irView.Row];
         this.BeginEdit();
         drv["RowMod"] = "U";
