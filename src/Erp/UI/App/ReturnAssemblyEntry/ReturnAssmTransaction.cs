@@ -26,12 +26,11 @@ namespace Erp.UI.App.ReturnAssemblyEntry
       public bool changedAssm = false;
       public string TranDocTypeList;
       bool irViewHasRow() {
-         return (irView.dataView.Count > 0 && irView.Row > -1 ? true : false);
+         return irView.dataView.Count > 0 && irView.Row > -1;
       }
       void BeginEdit() { codeChangeData = true; }
       void EndEdit(System.Data.DataRowView dr) { dr.EndEdit(); codeChangeData = false; }
    #region Properties
-      System.Data.DataRow doneRow = null;
       Infragistics.Win.UltraWinToolbars.RootToolsCollection tc;
       public Infragistics.Win.UltraWinToolbars.RootToolsCollection TC {
          get { return tc; }
@@ -445,8 +444,6 @@ namespace Erp.UI.App.ReturnAssemblyEntry
       {
          bool retVal = true;
 
-         int activeRow = this.IRView.dataView.Table.Rows.Count;
-
          this.PushStatusText(Ice.Lib.Framework.EpiString.GetString("retrievingData"), true);
          try
          {
@@ -613,7 +610,7 @@ namespace Erp.UI.App.ReturnAssemblyEntry
       private void AssmSearch()
       {
          this.PushStatusText(Ice.Lib.Framework.EpiString.GetString("retrievingData"), true);
-         String job = this.jobNumber; ;
+         String job = this.jobNumber;
          Ice.Lib.Searches.SearchOptions opts = new Ice.Lib.Searches.SearchOptions(Ice.Lib.Searches.SearchMode.ShowDialog);
          opts.DataSetMode = Ice.Lib.Searches.DataSetMode.RowsDataSet;
          opts.SelectMode = Ice.Lib.Searches.SelectMode.SingleSelect;
@@ -737,7 +734,6 @@ namespace Erp.UI.App.ReturnAssemblyEntry
       {
          Ice.Lib.Searches.SearchOptions opts = new Ice.Lib.Searches.SearchOptions(Ice.Lib.Searches.SearchMode.ShowDialog);
          opts.SearchTitle = "Lot Search";
-         opts.SearchName = "LotNum";
          opts.SelectMode = Ice.Lib.Searches.SelectMode.SingleSelect;
          opts.DataSetMode = Ice.Lib.Searches.DataSetMode.RowsDataSet;
          opts.SearchName = "Lot Number";
@@ -916,9 +912,6 @@ namespace Erp.UI.App.ReturnAssemblyEntry
              {
                  return false;
              }
-            String tempPartNum = irView.dataView[irView.Row]["PartNum"].ToString();
-             
-            String sysRowID = irView.dataView[irView.Row]["SysRowID"].ToString();
             bool isPack = false;
             string packTranNum = "";
             string partTranPKs = "";
@@ -1653,7 +1646,7 @@ namespace Erp.UI.App.ReturnAssemblyEntry
                {
                    irAdapter.IssueReturnData.SNFormat.Clear();
 
-                   ((System.Data.DataTable)irAdapter.IssueReturnData.SNFormat).Merge(((System.Data.DataTable)dataSet.Tables["SNFormat"]), false, System.Data.MissingSchemaAction.Ignore);
+                   irAdapter.IssueReturnData.SNFormat.Merge(dataSet.Tables["SNFormat"], false, System.Data.MissingSchemaAction.Ignore);
                }
             }
          catch (Exception ex)
@@ -1681,29 +1674,18 @@ namespace Erp.UI.App.ReturnAssemblyEntry
 
       private bool LotChanging(string lotNum)
       {
-         bool status = true;
-
-         if (irAdapter.OnChangeLotNum(lotNum) == false) status = false;
-         return  status;
+         return irAdapter.OnChangeLotNum(lotNum);
       }
        
       private bool tranQtyChanging(string qty)
       {
-         bool status = true;
-
          decimal decQty = decimal.Parse(qty);
-         if (irAdapter.OnChangeTranQty(decQty) == false) status = false;
-
-         return status;
-         
+         return irAdapter.OnChangeTranQty(decQty);
       }
 
       private bool tranUMChanging(string uom)
       {
-         bool status = true;
-
-         if (irAdapter.OnChangeUM(uom) == false) status = false;
-         return status;
+         return irAdapter.OnChangeUM(uom);
       }
   #endregion
 
@@ -1832,7 +1814,6 @@ namespace Erp.UI.App.ReturnAssemblyEntry
                   doneView.dataView[i]["Desc"] = partNum;
                }
                doneView.Notify(new Ice.Lib.Framework.EpiNotifyArgs(doneView, doneView.Row, doneView.Column, true));
-               doneRow = doneView.dataView[i].Row;
                return;
             }
          }
@@ -1852,7 +1833,6 @@ namespace Erp.UI.App.ReturnAssemblyEntry
             identCnt++;
             doneView.dataView.Table.Rows.Add(newRow);
             doneView.Notify(new Ice.Lib.Framework.EpiNotifyArgs(this, doneView.Row, Ice.Lib.Framework.EpiTransaction.NotifyType.Initialize));
-            doneRow = newRow;            
          }
       }
    }
