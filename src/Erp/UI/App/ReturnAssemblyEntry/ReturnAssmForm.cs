@@ -119,9 +119,9 @@ namespace Erp.UI.App.ReturnAssemblyEntry
 				trans_TranDocTypeFiltering(true);
 		}
 
-		private void trans_TranDocTypeFiltering(bool status)
+		private void trans_TranDocTypeFiltering(bool wipStockOnly)
 		{
-			if(status == false)
+			if(wipStockOnly == false)
 			{
 				// Both the panel combo and the list combo get identical filters, so the associated
 				// pair offers the same choices.
@@ -901,18 +901,14 @@ namespace Erp.UI.App.ReturnAssemblyEntry
 				// number has to be validated before they unlock.
 				trans.SetCurrentEvent(TransactionEvent.TreatAsNew);
 				this.mainDock1.returnAssmPanel1.cmbAssm.EpiKeyField = false;
-				ExtendedProperties.SetReadOnlyState((IEpiBoundControl)mainDock1.returnAssmPanel1.cmbAssm, true, false);
-				ExtendedProperties.SetReadOnlyState((IEpiBoundControl)mainDock1.returnAssmPanel1.chkIssComp, true, false);
+				ExtendedProperties.SetReadOnlyState(mainDock1.returnAssmPanel1.cmbAssm, true, false);
+				ExtendedProperties.SetReadOnlyState(mainDock1.returnAssmPanel1.chkIssComp, true, false);
 				mainDock1.returnAssmPanel1.txtFromJob.Focus();
 			}
 		}
 
 		private void SetupCombos() 
 		{
-			Ice.Core.Session session = Session as Ice.Core.Session;
-			if( session != null )
-				{ string plantID = session.PlantID; }
-
 			mainDock1.returnAssmPanel1.cmbToWh.SetupCombo();
 			mainDock1.returnAssmPanel1.cmbFromWh.SetupCombo();
 
@@ -973,16 +969,16 @@ namespace Erp.UI.App.ReturnAssemblyEntry
 		{
 			if (sender is EpiTextBox)
 			{
-				EpiTextBox temp = (EpiTextBox)sender;
-				e.Cancel = !trans.ValidateKeyField(temp);
+				EpiTextBox jobBox = (EpiTextBox)sender;
+				e.Cancel = !trans.ValidateKeyField(jobBox);
 				string enteredJobNum = mainDock1.returnAssmPanel1.txtFromJob.Text;
 
 				// The assembly controls unlock only when a job number was typed and the view has a
 				// current row. That job number is then kept as trans.jobNumber.
 				if (enteredJobNum != "" && trans.IRView.HasRow)
 				{
-					ExtendedProperties.SetReadOnlyState((IEpiBoundControl)mainDock1.returnAssmPanel1.cmbAssm, false, true);
-					ExtendedProperties.SetReadOnlyState((IEpiBoundControl)mainDock1.returnAssmPanel1.btnFromAssm, false, true);
+					ExtendedProperties.SetReadOnlyState(mainDock1.returnAssmPanel1.cmbAssm, false, true);
+					ExtendedProperties.SetReadOnlyState(mainDock1.returnAssmPanel1.btnFromAssm, false, true);
 
 					this.mainDock1.returnAssmPanel1.cmbAssm.EpiKeyField = true;
 					trans.jobNumber = enteredJobNum;
@@ -1035,7 +1031,7 @@ namespace Erp.UI.App.ReturnAssemblyEntry
 			
 			// Destroy the retriever and force a new one to be fetched by markign it as invalid
 			// and the combo control recreates it.
-			(mainDock1.returnAssmPanel1.cmbToWh as EpiUltraCombo).InvalidateOnDemandRetriever(true);
+			mainDock1.returnAssmPanel1.cmbToWh.InvalidateOnDemandRetriever(true);
 		}
 
 		private void setFromWhse()
@@ -1046,7 +1042,7 @@ namespace Erp.UI.App.ReturnAssemblyEntry
 			mainDock1.returnAssmPanel1.cmbFromWh.PartNum = trans.IRView.dataView[trans.IRView.Row]["FromAssemblyPartNum"].ToString();
 			// Destroy the retriever and force a new one to be fetched by markign it as invalid
 			// and the combo control recreates it.
-			(mainDock1.returnAssmPanel1.cmbFromWh as EpiUltraCombo).InvalidateOnDemandRetriever(true);
+			mainDock1.returnAssmPanel1.cmbFromWh.InvalidateOnDemandRetriever(true);
 		}
 
 		/// <summary>
@@ -1070,15 +1066,14 @@ namespace Erp.UI.App.ReturnAssemblyEntry
 		protected override void OnFormLoad()
 		{
 			base.OnFormLoad();	
-			Image theImage = EpiUIImages.GetImage("ExternalProcess");
-			Infragistics.Win.Appearance appearance18 = new Infragistics.Win.Appearance();
-			appearance18.Image = theImage;
-			baseToolbarsManager.Tools["Log"].SharedProps.AppearancesLarge.Appearance = appearance18;
-			baseToolbarsManager.Tools["Log"].SharedProps.AppearancesSmall.Appearance = appearance18;
+			Infragistics.Win.Appearance logAppearance = new Infragistics.Win.Appearance();
+			logAppearance.Image = EpiUIImages.GetImage("ExternalProcess");
+			baseToolbarsManager.Tools["Log"].SharedProps.AppearancesLarge.Appearance = logAppearance;
+			baseToolbarsManager.Tools["Log"].SharedProps.AppearancesSmall.Appearance = logAppearance;
 
 			// PrintVoucher reuses the Log tool's appearance object, so both show the same image.
-			baseToolbarsManager.Tools["PrintVoucher"].SharedProps.AppearancesLarge.Appearance = appearance18;
-			baseToolbarsManager.Tools["PrintVoucher"].SharedProps.AppearancesSmall.Appearance = appearance18;
+			baseToolbarsManager.Tools["PrintVoucher"].SharedProps.AppearancesLarge.Appearance = logAppearance;
+			baseToolbarsManager.Tools["PrintVoucher"].SharedProps.AppearancesSmall.Appearance = logAppearance;
 
 			// The two-filter form is applied at load. DataRetrieved recomputes the list later and
 			// may switch to the single filter.
