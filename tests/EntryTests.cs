@@ -9,7 +9,7 @@ namespace ReturnAssemblyEntry.Tests
 	public class EntryTests
 	{
 		[Fact]
-		public void J5_QuantityAndUnitMakeAPendingNode()
+		public void QuantityAndUnitMakeAPendingNode()
 		{
 			using (Screen s = Screen.Entered("1000", "3"))
 			{
@@ -25,7 +25,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 
 		[Fact]
-		public void J6_WarehouseAndBinFollowTheStore()
+		public void WarehouseAndBinFollowTheStore()
 		{
 			using (Screen s = new Screen())
 			{
@@ -48,7 +48,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 
 		[Fact]
-		public void J7_LotIsCheckedForLotTrackedPartsAndHiddenOtherwise()
+		public void LotIsCheckedForLotTrackedPartsAndHiddenOtherwise()
 		{
 			using (Screen s = new Screen())
 			{
@@ -73,7 +73,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 
 		[Fact]
-		public void J8_SerialNumbersAreChosenAndValidated()
+		public void SerialNumbersAreChosenAndValidated()
 		{
 			using (Screen s = new Screen())
 			{
@@ -92,7 +92,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 
 		[Fact]
-		public void J9_PartSearchFillsPartAndDescription()
+		public void PartSearchFillsPartAndDescription()
 		{
 			using (Screen s = new Screen())
 			{
@@ -105,7 +105,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 
 		[Fact]
-		public void J10_DescriptionButtonsShowThePartDescriptions()
+		public void DescriptionButtonsShowThePartDescriptions()
 		{
 			using (Screen s = new Screen())
 			{
@@ -120,7 +120,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 
 		[Fact]
-		public void J11_DocTypesAreTheAvailableWipStockOnes()
+		public void DocTypesAreTheAvailableWipStockOnes()
 		{
 			using (Screen s = new Screen())
 			{

@@ -11,7 +11,7 @@ namespace ReturnAssemblyEntry.Tests
 	public class OpenAndLoadTests
 	{
 		[Fact]
-		public void J1_OpensWithMenusToolsTreeAndSheets()
+		public void OpensWithMenusToolsTreeAndSheets()
 		{
 			using (Screen s = new Screen())
 			{
@@ -26,7 +26,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 
 		[Fact]
-		public void J2_LoadsJobByNumberWithAssemblyOne()
+		public void LoadsJobByNumberWithAssemblyOne()
 		{
 			using (Screen s = new Screen())
 			{
@@ -41,7 +41,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 
 		[Fact]
-		public void J2_UnknownJobShowsJobMessageAndKeepsOldKey()
+		public void UnknownJobShowsJobMessageAndKeepsOldKey()
 		{
 			using (Screen s = new Screen())
 			{
@@ -54,7 +54,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 	
 		[Fact]
-		public void J3_SearchLoadsEveryChosenJobAssembly()
+		public void SearchLoadsEveryChosenJobAssembly()
 		{
 			using (Screen s = new Screen())
 			{
@@ -69,7 +69,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 
 		[Fact]
-		public void J3_FromJobButtonAndContextMenuSearchJobAssemblies()
+		public void FromJobButtonAndContextMenuSearchJobAssemblies()
 		{
 			using (Screen s = new Screen())
 			{
@@ -84,7 +84,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 
 		[Fact]
-		public void J4_PickingOrSearchingAnAssemblyLoadsIt()
+		public void PickingOrSearchingAnAssemblyLoadsIt()
 		{
 			using (Screen s = new Screen())
 			{
@@ -104,7 +104,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 
 		[Fact]
-		public void J4_AssemblyZeroAndAssemblyAlreadyLoadedAreRejected()
+		public void AssemblyZeroAndAssemblyAlreadyLoadedAreRejected()
 		{
 			using (Screen s = new Screen())
 			{
@@ -121,7 +121,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 
 		[Fact]
-		public void J18_StartsWithANewEntryForTheJobPassedIn()
+		public void StartsWithANewEntryForTheJobPassedIn()
 		{
 			using (Screen s = new Screen("1001"))
 			{

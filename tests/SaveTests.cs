@@ -14,7 +14,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 
 		[Fact]
-		public void J12_SavePostsTheMovementAndKeepsItsKeysOnTheNode()
+		public void SavePostsTheMovementAndKeepsItsKeysOnTheNode()
 		{
 			using (Screen s = Screen.Entered("1000", "2"))
 			{
@@ -34,7 +34,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 
 		[Fact]
-		public void J12_OkButtonSavesAndBinRulesWarnOrStop()
+		public void OkButtonSavesAndBinRulesWarnOrStop()
 		{
 			using (Screen s = Screen.Entered("1002", "1"))
 			{
@@ -57,7 +57,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 
 		[Fact]
-		public void J12_LegalNumberPromptAndFailedPosting()
+		public void LegalNumberPromptAndFailedPosting()
 		{
 			DataRow setup = Screen.Store("LegalNumCnfg").Rows[0];
 			using (Screen s = Screen.Entered("1000", "1"))
@@ -86,7 +86,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 
 		[Fact]
-		public void J13_PrintVoucherReportsThePostedMovementOnly()
+		public void PrintVoucherReportsThePostedMovementOnly()
 		{
 			using (Screen s = Screen.Entered("1000", "4"))
 			{
@@ -104,7 +104,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 
 		[Fact]
-		public void J14_LogListsThePostedMovements()
+		public void LogListsThePostedMovements()
 		{
 			using (Screen s = Screen.Entered("1002", "3"))
 			{
@@ -118,7 +118,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 
 		[Fact]
-		public void J19_ClosingSavesFirstAndStaysOpenWhenTheSaveFails()
+		public void ClosingSavesFirstAndStaysOpenWhenTheSaveFails()
 		{
 			Screen s = Screen.Entered("1002", "1");
 			int posted = Screen.Store("PartTran").Rows.Count;

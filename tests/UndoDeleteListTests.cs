@@ -9,7 +9,7 @@ namespace ReturnAssemblyEntry.Tests
 	public class UndoDeleteListTests
 	{
 		[Fact]
-		public void J15_UndoAndEscapeRollBackPendingChangesAndNodes()
+		public void UndoAndEscapeRollBackPendingChangesAndNodes()
 		{
 			using (Screen s = Screen.Entered("1000", "5"))
 			{
@@ -31,7 +31,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 
 		[Fact]
-		public void J15_CancelClearsTheScreenAndLocksTheAssembly()
+		public void CancelClearsTheScreenAndLocksTheAssembly()
 		{
 			using (Screen s = new Screen())
 			{
@@ -49,7 +49,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 
 		[Fact]
-		public void J16_DeleteUndoesAnUnsavedEntryAndRemovesASavedOneWithItsNode()
+		public void DeleteUndoesAnUnsavedEntryAndRemovesASavedOneWithItsNode()
 		{
 			using (Screen s = new Screen())
 			{
@@ -78,7 +78,7 @@ namespace ReturnAssemblyEntry.Tests
 		}
 
 		[Fact]
-		public void J17_ListSheetShowsCaptionedColumnsAndComboTextsAndInsertStartsAnEntry()
+		public void ListSheetShowsCaptionedColumnsAndComboTextsAndInsertStartsAnEntry()
 		{
 			using (Screen s = new Screen())
 			{
